@@ -47,7 +47,7 @@ namespace CiselneSoustavy {
     /// ArgumentException. Very long input overflows decimal, and that OverflowException is caught
     /// in prevedButton_Click.
     /// </summary>
-    private decimal preved_do_10(string vstupniCislo, int zakladVstupniSoustavy) {
+    internal static decimal preved_do_10(string vstupniCislo, int zakladVstupniSoustavy) {
       // prevádět znaky na čísla a zjistit jestli leží ve správném rozsahu
       string pomocnaPromenna = vstupniCislo;
       int mocnina = pomocnaPromenna.Length;

@@ -331,7 +331,7 @@ namespace CiselneSoustavy {
     /// Grid rows are 0 carry, 1 first operand, 2 second operand, 3 result. Column 0 is held for a
     /// final carry out of the top digit, and column i + 1 holds operand digit i.
     /// </summary>
-    private void Secti(string prvniOperand, string druhyOperand, int zaklad, DataGridView dataGridView) {
+    internal static void Secti(string prvniOperand, string druhyOperand, int zaklad, DataGridView dataGridView) {
 
       // Both operands are padded with leading zeros to the same length so that their digits line
       // up by place value.
@@ -396,7 +396,7 @@ namespace CiselneSoustavy {
     /// Uses the same repeated-division method as preved_z_10 and is used here for single result
     /// digits. For example, 11 in base 16 gives "B".
     /// </summary>
-    private string Prevod10_X(int cislo, int zakladSoustavy) {
+    internal static string Prevod10_X(int cislo, int zakladSoustavy) {
       if(cislo == 0) return "0";
       int zbytek;
       string vysledek = string.Empty;
