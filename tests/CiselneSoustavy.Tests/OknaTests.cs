@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using CiselneSoustavy;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -181,7 +180,8 @@ namespace CiselneSoustavy.Tests {
       Assert.False(secti.Enabled);
 
       Najdi<Button>(okno, "generujPrikladButton").PerformClick();
-      Assert.Equal(0, Najdi<DataGridView>(okno, "binarniDataGridView").Columns.Count);
+      foreach(string jmeno in new[] { "decimalniDataGridView", "binarniDataGridView", "hexadecimalniDataGridView" })
+        Assert.Empty(Najdi<DataGridView>(okno, jmeno).Columns);
       Assert.True(int.Parse(Najdi<TextBox>(okno, "prvniOperandTextBox").Text) >= 10);
       Assert.True(secti.Enabled);
     }
@@ -208,7 +208,7 @@ namespace CiselneSoustavy.Tests {
 
       secti("12", "1", 2);
       Assert.Equal("Číslo nepatří do zvolené číselné soustavy", Najdi<Label>(okno, "zpravaLabel").Text);
-      Assert.Equal(0, grid.Rows.Count);
+      Assert.Empty(grid.Rows);
 
       secti("", "1", 2);
       Assert.Equal("Chyba ve vstupním poli", Najdi<Label>(okno, "zpravaLabel").Text);
