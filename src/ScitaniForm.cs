@@ -127,7 +127,7 @@ namespace CiselneSoustavy {
       // 
       // zakladNumericUpDown
       // 
-      this.zakladNumericUpDown.Location = new System.Drawing.Point(172, 62);
+      this.zakladNumericUpDown.Location = new System.Drawing.Point(12, 80);
       this.zakladNumericUpDown.Maximum = new decimal(new int[] {
             36,
             0,
@@ -150,7 +150,7 @@ namespace CiselneSoustavy {
       // 
       // sectiButton
       // 
-      this.sectiButton.Location = new System.Drawing.Point(132, 90);
+      this.sectiButton.Location = new System.Drawing.Point(132, 77);
       this.sectiButton.Name = "sectiButton";
       this.sectiButton.Size = new System.Drawing.Size(80, 23);
       this.sectiButton.TabIndex = 6;
