@@ -22,10 +22,9 @@ namespace CiselneSoustavy {
     }
 
     /// <summary>
-    /// Division here is decimal, not integer, so vstupniCislo keeps a fractional part. The cast to
-    /// int drops the fraction of the remainder, which still gives the right digit. For example, 5
-    /// to base 2: 5 % 2 = 1, then 2.5 % 2 = 0.5 → 0, then 1.25 % 2 → 1, giving "101". The loop
-    /// stops once the value drops below 1.
+    /// The remainder is taken off before each division, so vstupniCislo stays a whole number and no
+    /// fraction is rounded away in a value of 29 digits. For example, 5 to base 2: 5 % 2 = 1, then
+    /// 2 % 2 = 0, then 1 % 2 = 1, giving "101". The loop stops once the value drops below 1.
     /// </summary>
     private string preved_z_10(decimal vstupniCislo, int zakladCiloveSoustavy) {
       if(vstupniCislo == 0) return "0";
@@ -35,7 +34,7 @@ namespace CiselneSoustavy {
       while(vstupniCislo >= 1) {
         zbytek = (int)(vstupniCislo % zakladCiloveSoustavy);
         vysledek = (char)(zbytek + (zbytek > 9 ? 55 : 48)) + vysledek;
-        vstupniCislo /= zakladCiloveSoustavy;
+        vstupniCislo = (vstupniCislo - zbytek) / zakladCiloveSoustavy;
       }
 
       return vysledek;

@@ -138,17 +138,19 @@ namespace CiselneSoustavy.Tests {
       Assert.True(hlavniOkno.Visible);
     }
 
-    [Fact]
-    public void PrevodFfZeSestnactkoveDoDvojkove() {
+    [Theory]
+    [InlineData("ff", 16, 2, "11111111")]
+    [InlineData("79228162514264337593543950334", 10, 3, "1212110111002210101020122121220102012011122012011002222201022")]
+    public void PrevodPrevedeCislo(string vstup, int zaklad, int cil, string vysledek) {
       KlikniMenu("prevodToolStripMenuItem");
       PrevodCiselForm prevod = Okno<PrevodCiselForm>();
-      Najdi<TextBox>(prevod, "vstupniCisloTextBox").Text = "ff";
-      Najdi<NumericUpDown>(prevod, "zakladVstupniNumericUpDown").Value = 16;
-      Najdi<NumericUpDown>(prevod, "zakladCiloveNumericUpDown").Value = 2;
+      Najdi<TextBox>(prevod, "vstupniCisloTextBox").Text = vstup;
+      Najdi<NumericUpDown>(prevod, "zakladVstupniNumericUpDown").Value = zaklad;
+      Najdi<NumericUpDown>(prevod, "zakladCiloveNumericUpDown").Value = cil;
       Najdi<Button>(prevod, "prevedButton").PerformClick();
 
-      Assert.Equal("11111111", Najdi<TextBox>(prevod, "vysledekTextBox").Text);
-      Assert.Equal("FF", Najdi<TextBox>(prevod, "vstupniCisloTextBox").Text);
+      Assert.Equal(vysledek, Najdi<TextBox>(prevod, "vysledekTextBox").Text);
+      Assert.Equal(vstup.ToUpper(), Najdi<TextBox>(prevod, "vstupniCisloTextBox").Text);
     }
 
     [Theory]
