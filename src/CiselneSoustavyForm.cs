@@ -89,13 +89,13 @@ namespace CiselneSoustavy
         //převod v desítkové soustavě zadaného čísla do zadané číselné soustavy
         {
             int m;
-            string binarni;
+            string vysledek;
 
             // Zero needs its own case because the loop below never runs for it and would return an
             // empty string. Negative input also skips the loop and returns an empty string.
             if (cislo == 0) return "0";
 
-            binarni = string.Empty;
+            vysledek = string.Empty;
             while (cislo > 0)
             {
                 // Digits above 9 use letters, so 10 becomes 'A' and 35 becomes 'Z'; this covers
@@ -103,14 +103,14 @@ namespace CiselneSoustavy
                 // 1, so the result is "1A".
                 m = cislo % zakladSoustavy; //modulo
                 if (m <= 9)
-                    binarni = (char)(m + '0') + binarni;
+                    vysledek = (char)(m + '0') + vysledek;
                 else
-                    binarni = (char)(m - 10 + 'A') + binarni;
+                    vysledek = (char)(m - 10 + 'A') + vysledek;
 
                 cislo /= zakladSoustavy;
             }
 
-            return binarni;
+            return vysledek;
         }
 
         private void NaplnGridCisel()
