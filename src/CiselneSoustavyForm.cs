@@ -151,16 +151,16 @@ namespace CiselneSoustavy
             // Rows are created in one call and then filled, so row index equals the number it
             // shows; the table has maxCislo + 1 rows, from 0 to maxCislo.
             cislaDataGridView.Rows.Add(maxCislo + 1);
-            for (int pol1 = 0; pol1 <= maxCislo; pol1++)
+            for (int cislo = 0; cislo <= maxCislo; cislo++)
             {
-                DataGridViewRow row = cislaDataGridView.Rows[pol1];
-                row.Cells[0].Value = pol1.ToString();
+                DataGridViewRow row = cislaDataGridView.Rows[cislo];
+                row.Cells[0].Value = cislo.ToString();
 
-                for (int pol2 = 0; pol2 < pocSoustav; pol2++)
+                for (int indexSoustavy = 0; indexSoustavy < pocSoustav; indexSoustavy++)
                 {
-                    // Column pol2 + 1 matches aktivniSoustavy[pol2], because column 0 holds the
-                    // decimal number itself.
-                    row.Cells[pol2 + 1].Value = Prevod10_X(pol1, aktivniSoustavy[pol2]);
+                    // Column indexSoustavy + 1 matches aktivniSoustavy[indexSoustavy], because column 0
+                    // holds the decimal number itself.
+                    row.Cells[indexSoustavy + 1].Value = Prevod10_X(cislo, aktivniSoustavy[indexSoustavy]);
                 }
             }
 
