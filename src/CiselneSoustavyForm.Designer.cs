@@ -40,7 +40,7 @@ namespace CiselneSoustavy
             this.nastaveniToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.nápovědaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.oprogramuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.procvicovaniToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.scitaniDBHToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.cislaDataGridView)).BeginInit();
             this.menuStrip1.SuspendLayout();
@@ -75,7 +75,7 @@ namespace CiselneSoustavy
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.souborToolStripMenuItem,
-            this.toolStripMenuItem1,
+            this.procvicovaniToolStripMenuItem,
             this.nastaveniToolStripMenuItem,
             this.nápovědaToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -143,13 +143,13 @@ namespace CiselneSoustavy
             this.oprogramuToolStripMenuItem.Text = "&O programu";
             this.oprogramuToolStripMenuItem.Click += new System.EventHandler(this.oprogramuToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // procvicovaniToolStripMenuItem
             // 
-            this.toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.procvicovaniToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.scitaniDBHToolStripMenuItem});
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(79, 20);
-            this.toolStripMenuItem1.Text = "&Procvičování";
+            this.procvicovaniToolStripMenuItem.Name = "procvicovaniToolStripMenuItem";
+            this.procvicovaniToolStripMenuItem.Size = new System.Drawing.Size(79, 20);
+            this.procvicovaniToolStripMenuItem.Text = "&Procvičování";
             // 
             // scitaniDBHToolStripMenuItem
             // 
@@ -189,7 +189,7 @@ namespace CiselneSoustavy
         private System.Windows.Forms.ToolStripMenuItem oprogramuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem prevodToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem scitaniToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem procvicovaniToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem scitaniDBHToolStripMenuItem;
     }
 }
