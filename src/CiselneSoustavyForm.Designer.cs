@@ -168,7 +168,7 @@ namespace CiselneSoustavy
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "CiselneSoustavyForm";
             this.Text = "Číselné soustavy";
-            this.Load += new System.EventHandler(this.CiselneSoustavySrovnaniForm_Load);
+            this.Load += new System.EventHandler(this.CiselneSoustavyForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.cislaDataGridView)).EndInit();
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();

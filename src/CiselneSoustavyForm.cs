@@ -74,7 +74,7 @@ namespace CiselneSoustavy
             soustava[16].zobrazena = true;
         }
 
-        private void CiselneSoustavySrovnaniForm_Load(object sender, EventArgs e)
+        private void CiselneSoustavyForm_Load(object sender, EventArgs e)
         {
             cislaDataGridView.RowHeadersVisible = false;
 
