@@ -48,11 +48,9 @@ namespace CiselneSoustavy {
     /// </summary>
     internal static decimal preved_do_10(string vstupniCislo, int zakladVstupniSoustavy) {
       // prevádět znaky na čísla a zjistit jestli leží ve správném rozsahu
-      string pomocnaPromenna = vstupniCislo;
-      int mocnina = pomocnaPromenna.Length;
       decimal vysledek = 0;
       int znakJakoCislo;
-      foreach(char znak in pomocnaPromenna) {
+      foreach(char znak in vstupniCislo) {
         vysledek *= zakladVstupniSoustavy;
         if(znak >= '0' && znak <= '9')
           znakJakoCislo = znak - '0';
