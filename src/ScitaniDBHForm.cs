@@ -357,7 +357,7 @@ namespace CiselneSoustavy {
 
       char znakPrvnihoCisla, znakDruhehoCisla;
       int prvniOperandUnified = 0, druhyOperandUnified;
-      int vysledek, zbytekOdDeleni = 0;
+      int vysledek, prenos = 0;
       for(int posloupnost = prvniOperand.Length; posloupnost > 0; posloupnost--) {
  
         znakPrvnihoCisla = prvniOperand[posloupnost - 1];
@@ -369,24 +369,24 @@ namespace CiselneSoustavy {
         prvniOperandUnified = znakPrvnihoCisla - (znakPrvnihoCisla > '9' ? 55 : 48);
         druhyOperandUnified = znakDruhehoCisla - (znakDruhehoCisla > '9' ? 55 : 48);
 
-        vysledek = zbytekOdDeleni + prvniOperandUnified + druhyOperandUnified;
+        vysledek = prenos + prvniOperandUnified + druhyOperandUnified;
 
         // vypočteme
         if(vysledek >= zaklad) {
-          zbytekOdDeleni = vysledek / zaklad;
+          prenos = vysledek / zaklad;
           // The carry goes one column to the left, into the carry row above the next higher digit.
-          dataGridView.Rows[0].Cells[posloupnost - 1].Value = zbytekOdDeleni;
+          dataGridView.Rows[0].Cells[posloupnost - 1].Value = prenos;
           vysledek %= zaklad;
         } else {
-          zbytekOdDeleni = 0;
+          prenos = 0;
         }
         dataGridView.Rows[3].Cells[posloupnost].Value = Prevod10_X(vysledek, zaklad);
       }
       // odstraní mezní sloupec pokud není přetečení
-      if(zbytekOdDeleni == 0)
+      if(prenos == 0)
         dataGridView.Columns.RemoveAt(0);
       else
-        dataGridView.Rows[3].Cells[0].Value = zbytekOdDeleni;
+        dataGridView.Rows[3].Cells[0].Value = prenos;
 
       dataGridView.ClearSelection();
 
